@@ -15,7 +15,7 @@ namespace WordHelperLibrary
                 List<Source> sourceFileList = new List<Source>();
                 foreach (var item in inputFilenameList)
                 {
-                    FileStream myfile = new FileStream(item, FileMode.Open);
+                    using FileStream myfile = new FileStream(item, FileMode.Open, FileAccess.Read);
                     MemoryStream ms = new MemoryStream();
                     myfile.CopyTo(ms);
                     // The file length is passed only as the document name; true keeps each

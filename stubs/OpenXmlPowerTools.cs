@@ -1,4 +1,4 @@
-// Stand-in for OpenXmlPowerTools, merging with DocumentFormat.OpenXml; pictures are not carried.
+// Stand-in for OpenXmlPowerTools, without pictures.
 using DocumentFormat.OpenXml.Packaging;
 using DocumentFormat.OpenXml.Wordprocessing;
 
