@@ -27,7 +27,7 @@ namespace WordHelperLibrary
                 }
                 // Sources are appended in list order, so the first input file comes first in the
                 // merged document.
-                OpenXmlPowerToolsDocument openXmlPowerToolsDocument = (OpenXmlPowerToolsDocument)DocumentBuilder.BuildDocument(sourceFileList);
+                OpenXmlPowerToolsDocument openXmlPowerToolsDocument = DocumentBuilder.BuildDocument(sourceFileList);
                 openXmlPowerToolsDocument.SaveAs(outputFileName);
                 return "";
             }
